@@ -71,7 +71,7 @@ namespace SystemProperties.Tests
 			Assert.Equal(seeded, Ui.Keys(_userGrid).Where(k => seeded.Contains(k)));
 			Assert.Contains("SPTEST_LIST", Ui.Keys(_systemGrid));
 			Ui.SelectRow(_userGrid, "SPTEST_A");
-			Assert.Equal("%SPTEST_B%;x", _userGrid.SelectedRows[0].Cells[1].Value);
+			Assert.Equal("%PATH%;x", _userGrid.SelectedRows[0].Cells[1].Value);
 			Assert.False(SaveEnabled);
 		}
 

@@ -24,7 +24,7 @@ namespace SystemProperties.Tests
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(UserKey))
 			{
 				key.SetValue("SPTEST_C", "c");
-				key.SetValue("SPTEST_A", "%SPTEST_B%;x", RegistryValueKind.ExpandString);
+				key.SetValue("SPTEST_A", "%PATH%;x", RegistryValueKind.ExpandString);
 				key.SetValue("SPTEST_B", "b");
 			}
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SystemKey))
