@@ -93,7 +93,6 @@ namespace SystemProperties.Tests
 				Fill("", "kept"),
 				Ui.Press(DialogResult.Cancel),
 				dialog => { reopened = (VariableDetail)dialog; Fill("SPTEST_LATE", reopened.Value)(dialog); });
-			Assert.Equal(3, titles.Count);
 			Assert.Equal("Variablename is missing!", titles[1]);
 			Assert.Equal("kept", reopened.Value);
 			Assert.Contains("SPTEST_LATE", Ui.Keys(_systemGrid));

@@ -71,7 +71,7 @@ namespace SystemProperties.Tests
 
 		/// <summary>
 		/// Runs the action, answering each modal dialog it shows with the next answer in turn;
-		/// returns the titles of the dialogs answered.
+		/// asserts that it showed as many as there are answers and returns their titles.
 		/// </summary>
 		public static List<String> WithDialogs(Action action, params Action<Form>[] answers)
 		{
@@ -87,11 +87,13 @@ namespace SystemProperties.Tests
 					return;
 				}
 				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-				if (dialog != null && pending.Count > 0)
+				if (dialog != null)
 				{
 					answered = dialog;
 					titles.Add(dialog.Text);
-					pending.Dequeue()(dialog);
+					// A dialog beyond the expected ones is cancelled, so the test fails instead of hanging.
+					Action<Form> answer = pending.Count > 0 ? pending.Dequeue() : Press(DialogResult.Cancel);
+					answer(dialog);
 				}
 			};
 			timer.Start();
@@ -104,7 +106,7 @@ namespace SystemProperties.Tests
 				timer.Stop();
 				timer.Dispose();
 			}
-			Assert.Empty(pending);
+			Assert.Equal(answers.Length, titles.Count);
 			return titles;
 		}
 
