@@ -167,7 +167,7 @@ namespace SystemProperties.Tests
 		}
 
 		[Fact]
-		public void RevertDropsUserChangesFirstThenSystemChanges()
+		public void RevertDropsUserAndSystemChangesOnOneConfirmation()
 		{
 			var users = EnvironmentVariableManager.Instance.UserVariables.EnvorinmentVariables;
 			var system = EnvironmentVariableManager.Instance.SystemVariables.EnvorinmentVariables;
@@ -179,11 +179,8 @@ namespace SystemProperties.Tests
 
 			Ui.WithDialogs(() => Ui.Click(_gui, "_btnRevert"), Ui.Press(DialogResult.OK));
 			Assert.Null(users.GetChanges());
-			Assert.NotNull(system.GetChanges());
-			Assert.True(SaveEnabled);
-
-			Ui.WithDialogs(() => Ui.Click(_gui, "_btnRevert"), Ui.Press(DialogResult.OK));
 			Assert.Null(system.GetChanges());
+			Assert.DoesNotContain("SPTEST_USER", Ui.Keys(_userGrid));
 			Assert.DoesNotContain("SPTEST_SYSTEM", Ui.Keys(_systemGrid));
 			Assert.False(SaveEnabled);
 		}

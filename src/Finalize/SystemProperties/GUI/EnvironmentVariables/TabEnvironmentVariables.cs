@@ -126,14 +126,13 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 
 			if (DialogResult.OK == dr)
 			{
-				// Only one table is rejected per confirmation: when both have changes, the user
-				// table is reverted first and Revert stays enabled for the system table.
+				// Both tables are rejected on one confirmation.
 				if (EnvironmentVariableManager.Instance.UserVariables.EnvorinmentVariables.GetChanges() != null)
 				{
 					EnvironmentVariableManager.Instance.UserVariables.EnvorinmentVariables.RejectChanges();
 					UpdateUserVariables();
 				}
-				else if (EnvironmentVariableManager.Instance.SystemVariables.EnvorinmentVariables.GetChanges() != null)
+				if (EnvironmentVariableManager.Instance.SystemVariables.EnvorinmentVariables.GetChanges() != null)
 				{
 					EnvironmentVariableManager.Instance.SystemVariables.EnvorinmentVariables.RejectChanges();
 					UpdateSystemVariables();
