@@ -450,9 +450,8 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 		{
 			Int32 selected = _lbVariableValue.SelectedIndex;
 
-			// With no selection, SelectedIndex is -1, which passes this test, and the swap then
-			// reads index -1.
-			if (selected < (_lbEntries.Length - 1))
+			// With no selection, SelectedIndex is -1 and nothing is moved.
+			if (selected >= 0 && selected < (_lbEntries.Length - 1))
 			{
 				Int32 moveto = selected + 1;
 				string moveValue = _lbEntries[selected];
@@ -492,8 +491,11 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 		{
 			Int32 itemToDelete = _lbVariableValue.SelectedIndex;
 		
-			// Assumes an entry is selected and the list is not empty; with nothing selected the
-			// length is off and copying overruns.
+			// With nothing selected, SelectedIndex is -1 and nothing is deleted.
+			if (itemToDelete < 0)
+			{
+				return;
+			}
 			String[] newEntries = new String[_lbEntries.Length - 1];
 			for (Int32 copyIndex = 0; copyIndex < _lbEntries.Length; copyIndex++)
 			{
@@ -538,8 +540,11 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 		
 		private void CreateEditBox()
 		{
-			// The edit box is placed over the selected item; it needs a valid selection to find
-			// its rectangle.
+			// The edit box is placed over the selected item; with no selection there is none.
+			if (_lbVariableValue.SelectedIndex < 0)
+			{
+				return;
+			}
 			_selectedListItem = _lbVariableValue.SelectedIndex;
 			Rectangle itemRectangle = _lbVariableValue.GetItemRectangle(_selectedListItem);
 			String selectedItemValue = (String) _lbVariableValue.Items[_selectedListItem];
