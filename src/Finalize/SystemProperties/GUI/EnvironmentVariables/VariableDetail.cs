@@ -471,13 +471,13 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 		{
 			// The added slot stays null; StringBuilder.Append treats null as empty, so the value
 			// gains only a trailing separator.
-			String[] newNames = new String[_lbEntries.Length + 1];
+			String[] newEntries = new String[_lbEntries.Length + 1];
 			for (Int32 copyIndex = 0; copyIndex < _lbEntries.Length; copyIndex++)
 			{
-				newNames[copyIndex] = _lbEntries[copyIndex];
+				newEntries[copyIndex] = _lbEntries[copyIndex];
 			}
 			
-			_lbEntries = newNames;
+			_lbEntries = newEntries;
 			UpdateValue();
 			// The DataSource is not reassigned here; the UpdateValue call already rebinds through
 			// the Value setter, so the new last index exists.
