@@ -36,7 +36,7 @@ namespace SystemProperties.Tests
 				Assert.Equal(3, list.SelectedIndex);
 
 				// F2 opens the in-place editor on the selected entry; leaving it writes the entry back.
-				typeof(VariableDetail).GetMethod("ListEditBox_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+				typeof(VariableDetail).GetMethod("VariableValueList_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(details, new Object[] { list, new KeyEventArgs(Keys.F2) });
 				TextBox editor = list.Controls.OfType<TextBox>().Single();
 				Assert.True(editor.Visible);

@@ -312,13 +312,13 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 			// items.
 			_lbVariableValue.Controls.AddRange(new Control[] { _listEditBox });
 			_listEditBox.Text = "";
-			_listEditBox.LostFocus += new EventHandler(FocusOver);
+			_listEditBox.LostFocus += new EventHandler(ListEditBoxLostFocus);
 			_listEditBox.BackColor = Color.White;
 			_listEditBox.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
 			_listEditBox.ForeColor = Color.Black;
 			_listEditBox.BorderStyle = BorderStyle.FixedSingle;
-			_lbVariableValue.KeyDown += new System.Windows.Forms.KeyEventHandler(ListEditBox_KeyDown);
-			_lbVariableValue.DoubleClick += new System.EventHandler(ListEditBox_DoubleClick);
+			_lbVariableValue.KeyDown += new System.Windows.Forms.KeyEventHandler(VariableValueList_KeyDown);
+			_lbVariableValue.DoubleClick += new System.EventHandler(VariableValueList_DoubleClick);
 		}
 
 		/// <summary>
@@ -525,12 +525,12 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 			}
 		}
 		
-		private void ListEditBox_DoubleClick(object sender, EventArgs e)
+		private void VariableValueList_DoubleClick(object sender, EventArgs e)
 		{
 			CreateEditBox();
 		}
 		
-		private void ListEditBox_KeyDown(object sender, KeyEventArgs e)
+		private void VariableValueList_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyData == Keys.F2)
 			{
@@ -567,7 +567,7 @@ namespace Finalize.SystemProperties.GUI.EnvironmentVariables
 			_listEditBox.SelectAll();
 		}
 		
-		private void FocusOver(object sender, EventArgs e)
+		private void ListEditBoxLostFocus(object sender, EventArgs e)
 		{
 			// Writing back on focus loss commits the in-place edit; the index is the one captured
 			// when editing began, not the current selection.
